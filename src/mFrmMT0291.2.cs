@@ -400,7 +400,7 @@ namespace MT0291
             {
                 ModMT0291_Main.gudtHACYU[Ln].mintSIIRE = ModMT0291_Main.gobjSyohn.mudtSYOHN[0].mintSIIRE;
             }
-            if (ModMT0291_Main.gudt項目Data[8].intFlag == 0)      //従業員
+            if (ModMT0291_Main.gudt項目Data[9].intFlag == 0)      //従業員
             {
                 ModMT0291_Main.gudtHACYU[Ln].mlngTANTO = ModMT0291_Main.gobjSyohn.mudtSYOHN[0].mlngTANTO;
             }
@@ -502,8 +502,8 @@ namespace MT0291
             if (ModMT0291_Main.gobjBumon.fnc部門_get())
             {
                 intTAXNO = ModMT0291_Main.gobjBumon.mudtBUMON[0].mintTAXNO;
-                // A tax category of 9 is replaced by the department's value, but the change stays
-                // local, and the category is not passed on to FncTaxSyori.
+                // A tax category of 9 is replaced by the department's value before it is passed on
+                // to FncTaxSyori.
                 if (intTAXKUBN == 9)
                 {
                     intTAXKUBN = ModMT0291_Main.gobjBumon.mudtBUMON[0].mintSIRTAX;
@@ -518,13 +518,11 @@ namespace MT0291
 
             if (blnTAX)
             {
-                // Tax category 1 is always passed, so the category-2 branch in FncTaxSyori is
-                // never taken from this path.
-                decRet = FncTaxSyori(intDATE, intTAXNO, 1, mintHasu, true, decSou);
+                decRet = FncTaxSyori(intDATE, intTAXNO, intTAXKUBN, mintHasu, true, decSou);
             }
             else
             {
-                decRet = FncTaxSyori(intDATE, intTAXNO, 1, mintHasu, false, decSou);
+                decRet = FncTaxSyori(intDATE, intTAXNO, intTAXKUBN, mintHasu, false, decSou);
             }
 
             return decRet;

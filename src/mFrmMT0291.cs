@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Data.OracleClient;
 
-using ActiveReports;
 
 using MT0291;
 using Microsoft.VisualBasic;
@@ -234,7 +233,7 @@ namespace MT0291
 
                             // Every double quote is removed before trimming, so "abc" and abc are
                             // checked the same way.
-                            if (!FncCSV_Data_Check_Main(intLine, intXml,  Strings.Replace(strSply[intColam], "\"", "", 1, -1, CompareMethod.Binary).Trim ()))
+                            if (!FncCSV_Data_Check_Main(intLine, intXml,  strSply[intColam].Replace("\"", "").Trim ()))
                             {
                                 functionReturnValue = false;
                                 break; 
@@ -630,10 +629,10 @@ namespace MT0291
                         }
                         else
                         {
-                            // Item 38 receives this row's item-2 date, not the item-8 date,
-                            // whenever item 38 has no column.
+                            // Item 38 receives this row's item-8 date whenever item 38 has no
+                            // column.
                             if (ModMT0291_Main.gudt項目Data[38].intFlag == 0)
-                                ModMT0291_Main.gudtHACYU[intLine].mintNDATE1 = ModMT0291_Main.gudtHACYU[intLine].mintSDATE;
+                                ModMT0291_Main.gudtHACYU[intLine].mintNDATE1 = ModMT0291_Main.gudtHACYU[intLine].mintNDATE;
                         }
 
                     }
