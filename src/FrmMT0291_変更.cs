@@ -197,12 +197,9 @@ namespace MT0291
 			ChkSyobetu_CheckedChanged(ChkSyobetu, EventArgs.Empty);
 			ChkHeder.Checked = ModMT0291_Main.gint1LineFlag > 0;
 
-			for (int n = 2; n <= 150; n++)
+			SubItem_Each((n, chkT, chkM, txtC) =>
 			{
 				ModMT0291_Main.項目Data udt = ModMT0291_Main.gudt項目Data[n];
-				CheckBox chkT = FncControl("ChkT", n) as CheckBox;
-				CheckBox chkM = FncControl(n == 28 ? "CheckBox" : "ChkM", n) as CheckBox;
-				Control txtC = FncControl("TxtC", n);
 				if (chkT != null)
 				{
 					chkT.Text = n + " " + udt.strName;
@@ -212,7 +209,7 @@ namespace MT0291
 					chkM.Checked = udt.intCheck == 1;
 				if (txtC != null)
 					txtC.Text = udt.intColam.ToString();
-			}
+			});
 		}
 
 		//保存：設定と設定ファイルへ書き戻す
@@ -221,18 +218,15 @@ namespace MT0291
 			ModMT0291_Main.gstr種別 = ChkSyobetu.Checked ? txtSyubetu_Nm.Text.Trim() : "";
 			ModMT0291_Main.gint1LineFlag = ChkHeder.Checked ? 1 : 0;
 
-			for (int n = 2; n <= 150; n++)
+			SubItem_Each((n, chkT, chkM, txtC) =>
 			{
-				CheckBox chkT = FncControl("ChkT", n) as CheckBox;
-				CheckBox chkM = FncControl(n == 28 ? "CheckBox" : "ChkM", n) as CheckBox;
-				Control txtC = FncControl("TxtC", n);
 				if (chkT != null)
 					ModMT0291_Main.gudt項目Data[n].intFlag = chkT.Checked ? 1 : 0;
 				if (chkM != null)
 					ModMT0291_Main.gudt項目Data[n].intCheck = chkM.Checked ? 1 : 0;
 				if (txtC != null)
 					ModMT0291_Main.gudt項目Data[n].intColam = (int)Conversion.Val(txtC.Text);
-			}
+			});
 			ModMT0291_Main.SubIni_Write();
 
 			DialogResult = DialogResult.OK;
@@ -242,6 +236,13 @@ namespace MT0291
 		private void ChkSyobetu_CheckedChanged(object sender, EventArgs e)
 		{
 			txtSyubetu_Nm.Enabled = ChkSyobetu.Checked;
+		}
+
+		// 項目 2～150 ごとに、その ChkT, ChkM (28 は CheckBox28), TxtC（ない物は null）を渡す
+		private void SubItem_Each(Action<int, CheckBox, CheckBox, Control> act)
+		{
+			for (int n = 2; n <= 150; n++)
+				act(n, FncControl("ChkT", n) as CheckBox, FncControl(n == 28 ? "CheckBox" : "ChkM", n) as CheckBox, FncControl("TxtC", n));
 		}
 
 		private Control FncControl(string strName, int n)
