@@ -129,6 +129,9 @@ namespace MT0291
                     break;
                 case 12:
                     Fnc実行処理();
+                    // F5 follows the input file, which a completed run has deleted.
+                    Fkey[5] = File.Exists(ModMT0291_Main.gstrReadFile);
+                    subFkey_Function();
                     break;
             }
         }

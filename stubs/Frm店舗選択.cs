@@ -30,8 +30,11 @@ namespace Frm店舗選択
             Controls.Add(mlstTenpo);
             Controls.Add(mbtnOK);
             AcceptButton = mbtnOK;
+            // Each ShowDialog loads the form again: the list is filled once and keeps its ticks.
             Load += (s, e) =>
             {
+                if (mlstTenpo.Items.Count > 0)
+                    return;
                 DataRow[] rows = mclsDataStore.Rows("TENPO", "KAISYA", mintKAISYA);
                 mudtTENPO_SET = new TENPO_SET[rows.Length];
                 for (int i = 0; i < rows.Length; i++)

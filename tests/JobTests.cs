@@ -126,6 +126,7 @@ namespace MT0291.Tests
                 Assert.Contains("実行処理開始しました。", log);
                 Assert.Contains("実行処理を終了しました。", log);
                 Assert.False(Key(f, 12).Enabled);
+                Assert.False(Key(f, 5).Enabled);
             }
         }
 
@@ -139,6 +140,8 @@ namespace MT0291.Tests
                 Assert.Equal(new[] { "対象店舗が設定されていません。" }, Press(f, 12));
                 Assert.Null(Table(env.P("MT0291.xml"), "HACY_H"));
 
+                // A second opening lists the stores once, as the first did.
+                Press(f, 9, d => ((IButtonControl)d.AcceptButton).PerformClick());
                 string[] stores = null;
                 Press(f, 9, d =>
                 {
