@@ -255,8 +255,8 @@ namespace MT0291
             }
 
             // mintERR decides which counter the row goes into: 0 is OK, 1 is a warning, and any
-            // other value (such as 9) is an error. When a row has several faults, the last value
-            // written is kept.
+            // other value (such as 9) is an error. When a row has several faults, the highest
+            // level is kept.
             if (ModMT0291_Main.gudtHACYU[intLine].mintERR == 0)
             {
 
@@ -339,8 +339,8 @@ namespace MT0291
                 if (intNULL == 0 )
                 {
                     // An empty field is allowed when intNull is 0. It is replaced by a blank for
-                    // text items and "0" for numeric items. Any other intNull value marks the row
-                    // with "(Nu)".
+                    // text items and "0" for numeric items, and stored. Any other intNull value
+                    // marks the row with "(Nu)".
                     if (intNumeric == 0)
                     {
                         //データーにブランクを入れる
@@ -351,6 +351,7 @@ namespace MT0291
                         //数値項目ならば、０をセット
                         strData = "0";
                     }
+                    FncFncCSV_Data_Set(intLine, intXml, strData);
 
                 }
                 else
@@ -453,13 +454,13 @@ namespace MT0291
 
             if (intNumeric == 1)
             {
-              // intZero 1 means zero is rejected. The value is converted with ToLong, so it is
-              // compared as a whole number.
+              // intZero 1 means zero is rejected. The value is converted with ToDecimal, so a
+              // fraction below one is not taken for zero.
               if (intZero ==1 )
               {
 
                   //１の場合、０ならＮＧ
-                  if (Conversions.ToLong(strData) == 0)
+                  if (Conversions.ToDecimal(strData) == 0)
                   {
                       functionReturnValue = false;
                   }
@@ -622,9 +623,10 @@ namespace MT0291
 
                         if (!FncDate_Check(ModMT0291_Main.gudtHACYU[intLine].mintNDATE))
                         {
-                            // These errors take the configurable gintERRType. The date, store,
-                            // type and supplier checks above always use 9.
-                            ModMT0291_Main.gudtHACYU[intLine].mintERR = ModMT0291_Main.gintERRType;
+                            // These errors take the configurable gintERRType unless the row
+                            // already holds a higher level. The date, store, type and supplier
+                            // checks above always use 9.
+                            ModMT0291_Main.gudtHACYU[intLine].mintERR = Math.Max(ModMT0291_Main.gudtHACYU[intLine].mintERR, ModMT0291_Main.gintERRType);
                             ModMT0291_Main.gudtHACYU[intLine].mstrErr = ModMT0291_Main.gudtHACYU[intLine].mstrErr + "," + strName + "(DATE)";
                         }
                         else
@@ -643,7 +645,7 @@ namespace MT0291
                     {
                         if (!FncTanto_Check(ModMT0291_Main.gudtHACYU[intLine].mlngTANTO ))
                         {
-                            ModMT0291_Main.gudtHACYU[intLine].mintERR = ModMT0291_Main.gintERRType;
+                            ModMT0291_Main.gudtHACYU[intLine].mintERR = Math.Max(ModMT0291_Main.gudtHACYU[intLine].mintERR, ModMT0291_Main.gintERRType);
                             ModMT0291_Main.gudtHACYU[intLine].mstrErr = ModMT0291_Main.gudtHACYU[intLine].mstrErr + "," + strName + "(" + Conversions.ToString(ModMT0291_Main.gudtHACYU[intLine].mlngTANTO) + ")";
 
                         }
@@ -653,7 +655,7 @@ namespace MT0291
                     ModMT0291_Main.gudtHACYU[intLine].mintITAK = Conversions.ToInteger(strData.Trim());
                     if (!(ModMT0291_Main.gudtHACYU[intLine].mintITAK  == 0 | ModMT0291_Main.gudtHACYU[intLine].mintITAK   == 1))
                     {
-                        ModMT0291_Main.gudtHACYU[intLine].mintERR = ModMT0291_Main.gintERRType;
+                        ModMT0291_Main.gudtHACYU[intLine].mintERR = Math.Max(ModMT0291_Main.gudtHACYU[intLine].mintERR, ModMT0291_Main.gintERRType);
                         ModMT0291_Main.gudtHACYU[intLine].mstrErr = ModMT0291_Main.gudtHACYU[intLine].mstrErr + "," + strName + "(C)";
 
                     }
@@ -664,7 +666,7 @@ namespace MT0291
                     {
                         if (!FncMaker_Check(ModMT0291_Main.gudtHACYU[intLine].mintMaker ))
                         {
-                            ModMT0291_Main.gudtHACYU[intLine].mintERR = ModMT0291_Main.gintERRType;
+                            ModMT0291_Main.gudtHACYU[intLine].mintERR = Math.Max(ModMT0291_Main.gudtHACYU[intLine].mintERR, ModMT0291_Main.gintERRType);
                             ModMT0291_Main.gudtHACYU[intLine].mstrErr = ModMT0291_Main.gudtHACYU[intLine].mstrErr + "," + strName + "(" + Conversions.ToString(ModMT0291_Main.gudtHACYU[intLine].mintMaker) + ")";
 
                         }
@@ -676,7 +678,7 @@ namespace MT0291
                     {
                         if (!FncBumon_Check(ModMT0291_Main.gudtHACYU[intLine].mintBUMON ))
                         {
-                            ModMT0291_Main.gudtHACYU[intLine].mintERR = ModMT0291_Main.gintERRType;
+                            ModMT0291_Main.gudtHACYU[intLine].mintERR = Math.Max(ModMT0291_Main.gudtHACYU[intLine].mintERR, ModMT0291_Main.gintERRType);
                             ModMT0291_Main.gudtHACYU[intLine].mstrErr = ModMT0291_Main.gudtHACYU[intLine].mstrErr + "," + strName + "(" + Conversions.ToString(ModMT0291_Main.gudtHACYU[intLine].mintBUMON) + ")";
 
                         }
@@ -691,7 +693,7 @@ namespace MT0291
 
                         if (!ModMT0291_Main.gobjJan.fncＪＡＮ_Chk ())
                         {
-                            ModMT0291_Main.gudtHACYU[intLine].mintERR = ModMT0291_Main.gintERRType;
+                            ModMT0291_Main.gudtHACYU[intLine].mintERR = Math.Max(ModMT0291_Main.gudtHACYU[intLine].mintERR, ModMT0291_Main.gintERRType);
                             ModMT0291_Main.gudtHACYU[intLine].mstrErr = ModMT0291_Main.gudtHACYU[intLine].mstrErr + "," + strName + "(" + Conversions.ToString(ModMT0291_Main.gudtHACYU[intLine].mlngJAN) + ")";
                         }
                         else
@@ -707,7 +709,7 @@ namespace MT0291
 
                                 if (!ModMT0291_Main.gobjSyohn.fncSyohn_Check())
                                 {
-                                    ModMT0291_Main.gudtHACYU[intLine].mintERR = ModMT0291_Main.gintERRType;
+                                    ModMT0291_Main.gudtHACYU[intLine].mintERR = Math.Max(ModMT0291_Main.gudtHACYU[intLine].mintERR, ModMT0291_Main.gintERRType);
                                     ModMT0291_Main.gudtHACYU[intLine].mstrErr = ModMT0291_Main.gudtHACYU[intLine].mstrErr + "," + strName + "(" + Conversions.ToString(ModMT0291_Main.gudtHACYU[intLine].mlngJAN) + ")";
 
                                 }
@@ -720,7 +722,7 @@ namespace MT0291
                     ModMT0291_Main.gudtHACYU[intLine].mintTOKUBAI = Conversions.ToInteger(strData.Trim());
                     if (!(ModMT0291_Main.gudtHACYU[intLine].mintTOKUBAI  == 0 | ModMT0291_Main.gudtHACYU[intLine].mintTOKUBAI   == 1))
                     {
-                        ModMT0291_Main.gudtHACYU[intLine].mintERR = ModMT0291_Main.gintERRType;
+                        ModMT0291_Main.gudtHACYU[intLine].mintERR = Math.Max(ModMT0291_Main.gudtHACYU[intLine].mintERR, ModMT0291_Main.gintERRType);
                         ModMT0291_Main.gudtHACYU[intLine].mstrErr = ModMT0291_Main.gudtHACYU[intLine].mstrErr + "," + strName + "(C)";
 
                     }
@@ -732,7 +734,7 @@ namespace MT0291
                     ModMT0291_Main.gudtHACYU[intLine].mintHAHOU = Conversions.ToInteger(strData.Trim());
                     if (!(ModMT0291_Main.gudtHACYU[intLine].mintHAHOU == 0 | ModMT0291_Main.gudtHACYU[intLine].mintHAHOU == 1 | ModMT0291_Main.gudtHACYU[intLine].mintHAHOU == 2))
                     {
-                        ModMT0291_Main.gudtHACYU[intLine].mintERR = ModMT0291_Main.gintERRType;
+                        ModMT0291_Main.gudtHACYU[intLine].mintERR = Math.Max(ModMT0291_Main.gudtHACYU[intLine].mintERR, ModMT0291_Main.gintERRType);
                         ModMT0291_Main.gudtHACYU[intLine].mstrErr = ModMT0291_Main.gudtHACYU[intLine].mstrErr + "," + strName + "(C)";
 
                     }
@@ -741,7 +743,7 @@ namespace MT0291
                     ModMT0291_Main.gudtHACYU[intLine].mintTAXKUBN = Conversions.ToInteger(strData.Trim());
                     if (!(ModMT0291_Main.gudtHACYU[intLine].mintTAXKUBN == 0 | ModMT0291_Main.gudtHACYU[intLine].mintTAXKUBN == 1 | ModMT0291_Main.gudtHACYU[intLine].mintTAXKUBN == 2 | ModMT0291_Main.gudtHACYU[intLine].mintTAXKUBN == 9))
                     {
-                        ModMT0291_Main.gudtHACYU[intLine].mintERR = ModMT0291_Main.gintERRType;
+                        ModMT0291_Main.gudtHACYU[intLine].mintERR = Math.Max(ModMT0291_Main.gudtHACYU[intLine].mintERR, ModMT0291_Main.gintERRType);
                         ModMT0291_Main.gudtHACYU[intLine].mstrErr = ModMT0291_Main.gudtHACYU[intLine].mstrErr + "," + strName + "(C)";
 
                     }
@@ -796,7 +798,7 @@ namespace MT0291
 
                         if (!FncSName_Check(8,  ModMT0291_Main.gudtHACYU[intLine].mintCOLONO ))
                         {
-                            ModMT0291_Main.gudtHACYU[intLine].mintERR = ModMT0291_Main.gintERRType;
+                            ModMT0291_Main.gudtHACYU[intLine].mintERR = Math.Max(ModMT0291_Main.gudtHACYU[intLine].mintERR, ModMT0291_Main.gintERRType);
                             ModMT0291_Main.gudtHACYU[intLine].mstrErr = ModMT0291_Main.gudtHACYU[intLine].mstrErr + "," + strName + "(" + Conversions.ToString(ModMT0291_Main.gudtHACYU[intLine].mintCOLONO) + ")";
 
                         }
@@ -808,7 +810,7 @@ namespace MT0291
                     {
                         if (!FncSName_Check(6,  ModMT0291_Main.gudtHACYU[intLine].mintSIZENO ))
                         {
-                            ModMT0291_Main.gudtHACYU[intLine].mintERR = ModMT0291_Main.gintERRType;
+                            ModMT0291_Main.gudtHACYU[intLine].mintERR = Math.Max(ModMT0291_Main.gudtHACYU[intLine].mintERR, ModMT0291_Main.gintERRType);
                             ModMT0291_Main.gudtHACYU[intLine].mstrErr = ModMT0291_Main.gudtHACYU[intLine].mstrErr + "," + strName + "(" + Conversions.ToString(ModMT0291_Main.gudtHACYU[intLine].mintSIZENO) + ")";
 
                         }
@@ -822,7 +824,7 @@ namespace MT0291
 
                         if (!FncSName_Check(3,  ModMT0291_Main.gudtHACYU[intLine].mintKISETU ))
                         {
-                            ModMT0291_Main.gudtHACYU[intLine].mintERR = ModMT0291_Main.gintERRType;
+                            ModMT0291_Main.gudtHACYU[intLine].mintERR = Math.Max(ModMT0291_Main.gudtHACYU[intLine].mintERR, ModMT0291_Main.gintERRType);
                             ModMT0291_Main.gudtHACYU[intLine].mstrErr = ModMT0291_Main.gudtHACYU[intLine].mstrErr + "," + strName + "(" + Conversions.ToString(ModMT0291_Main.gudtHACYU[intLine].mintKISETU) + ")";
 
                         }
@@ -836,9 +838,9 @@ namespace MT0291
                     break;
 
                 case 90 :
-                    // Pseudo-item 90 marks a field-level fault with gintERRType. Pseudo-item 92
-                    // always forces level 9.
-                    ModMT0291_Main.gudtHACYU[intLine].mintERR = ModMT0291_Main.gintERRType;
+                    // Pseudo-item 90 marks a field-level fault with gintERRType, keeping a higher
+                    // level already set. Pseudo-item 92 always forces level 9.
+                    ModMT0291_Main.gudtHACYU[intLine].mintERR = Math.Max(ModMT0291_Main.gudtHACYU[intLine].mintERR, ModMT0291_Main.gintERRType);
                     break;
                 case 91 :
                     // Details are appended with a leading comma, so mstrErr starts with "," when

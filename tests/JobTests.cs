@@ -73,6 +73,7 @@ namespace MT0291.Tests
                          "20241001,1,1,10,5001,2,4900000000017,5,200,300\n" +   // bad check digit: warning (ERRTYPE 1)
                          "20241001,9,1,10,5001,3," + JanA + ",5,200,300\n" +    // store of another company: error
                          "20241001,1,1,10,5001,4,,5,200,300\n" +                // empty required JAN: warning
+                         "20241001,9,1,10,5001,7,,5,200,300\n" +                // and with that store: error
                          "20241001,1,1,10,5001,5," + JanA + "\n" +              // too short: error
                          Good2 + "\n";
             using (TestEnv env = new TestEnv(csv))
@@ -80,16 +81,16 @@ namespace MT0291.Tests
                 mFrmMT0291 f = env.Open();
                 Assert.Empty(Press(f, 5));
 
-                Assert.Equal(new[] { "2", "2", "2" }, new[] { f.lblOK_Co.Text, f.lblOKNG_Co.Text, f.lblNG_CO.Text });
+                Assert.Equal(new[] { "2", "2", "3" }, new[] { f.lblOK_Co.Text, f.lblOKNG_Co.Text, f.lblNG_CO.Text });
                 Assert.True(Key(f, 12).Enabled);
                 ModMT0291_Main.Data[] d = ModMT0291_Main.gudtHACYU;
                 Assert.Equal(",JAN(4900000000017)", d[2].mstrErr);
                 Assert.Equal(",店舗(9)", d[3].mstrErr);
                 Assert.Equal(",JAN(Nu)", d[4].mstrErr);
-                Assert.Equal(",全体長(7)", d[5].mstrErr);
+                Assert.Equal(",全体長(7)", d[6].mstrErr);
                 // The item-21 price is derived from the given item-20 price at the master's 10 %.
                 Assert.Equal(110m, d[1].mdecUKINS);
-                Assert.Equal(220m, d[6].mdecUKINS);
+                Assert.Equal(220m, d[7].mdecUKINS);
             }
         }
 
